@@ -1,6 +1,6 @@
 #!/bin/sh
 # Builds BuyNow, then runs it under Mono with a fresh registry and stubs/IEXPLORE.EXE; prints "N passed, N failed".
-cd "$(dirname "$0")/.." && dotnet build -c Release -v q -nologo >/dev/null || exit 1
+cd "$(dirname "$0")/.." && b=$(dotnet build -c Release -v q -nologo) || { echo "$b"; exit 1; }
 get() { sed -n "s/.*$1 = \"\(.*\)\";/\1/p" src/ProductInfo.cs; }
 key=$(sed -n '/strKey =/,/;/p' src/Register.cs | grep -o '"[^"]*"' | tr -d '"\n' | sed 's|\\\\|/|g; s|/*$||')
 key=$(echo "$key/$(get Publisher)/$(get ApplicationName)/$(get VersionForRegister)" | tr A-Z a-z)

@@ -1,6 +1,5 @@
 #region using
 
-using Microsoft.Win32;
 
 #endregion
 

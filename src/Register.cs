@@ -35,14 +35,11 @@ namespace BuyNow
 
 		 private string regGetBuyURL ()
 		 {
-			string Publisher = ProductInfo.Publisher;
-			string ApplicationName = ProductInfo.ApplicationName;
-			string AppVersion = ProductInfo.VersionForRegister;
 			string BuyURL = "";
 
 			String strKey = "SOFTWARE\\Digital River\\" +
-				"SoftwarePassport\\" + Publisher + "\\" +
-				ApplicationName + "\\" + AppVersion;
+				"SoftwarePassport\\" + ProductInfo.Publisher + "\\" +
+				ProductInfo.ApplicationName + "\\" + ProductInfo.VersionForRegister;
 
 			try
 			{
